@@ -12,10 +12,7 @@ namespace RoughJsConsole
             ASTContext cx = ASTContext.enter();
             Shell global = new Shell();
             cx.initStandardObjects( global );
-            string s = "";
-            var sb = new StringBuilder(1024);
-            sb.Append(" alert('aa'+111);");
-            s = sb.ToString();
+            string s = " alert('aa'+111);";
             string[] names = { "alert" };
             // Registers alert on the global before the script runs, so the script can resolve it;
             // DONTENUM keeps it out of property enumeration.
